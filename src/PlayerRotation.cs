@@ -889,7 +889,7 @@ public void ReloadWeapon(){
 }
 public void heli11Hit()
 {
-	gunheliPower[0] = (int)(gunheliPower[0] - .0000000000000012f) ;
+	gunheliPower[0] = gunheliPower[0] - 1;
     // Destruction happens only on the hit that brings the count to exactly zero. Later hits drive
     // it negative and never trigger a second explosion.
     if(gunheliPower[0]==0)
