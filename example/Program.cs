@@ -11,8 +11,8 @@ public class Program
 {
 	public static PlayerRotation player;
 	public static PlayerProperties properties;
-	public static GameObject mainCamera;
-	public static GameObject apache;
+	static GameObject mainCamera;
+	static GameObject apache;
 	public static List<GameObject> targets;
 	static string[] tags = { "Heli11", "Heli21", "Heli22", "Heli31", "Heli32", "Heli33", "Heli41", "Heli42", "Heli43", "Heli44", "Heli45",
 		"Commando21", "Commando22", "Commando31", "Commando32", "Commando33", "Commando34", "Commando35",

@@ -113,7 +113,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum PlayMode { StopSameLayer, StopAll }
+	public enum PlayMode { StopAll }
 
 	public class AnimationState
 	{
@@ -150,11 +150,10 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 
 		public void AddForce(Vector3 force)
 		{
-			velocity = velocity + force * (Time.fixedDeltaTime / mass);
+			velocity = velocity + force * Time.fixedDeltaTime;
 		}
 	}
 
