@@ -173,7 +173,7 @@ public class Program
 	static void Show()
 	{
 		string weapon = player.SelWeapon == player.WEAPON_GUN ? "gun" : player.SelWeapon == player.WEAPON_RL ? "rocket launcher" : "none";
-		Console.WriteLine("time {0:F2}, health {1}, weapon {2}, paused {3}", Time.time, properties.playerHealth, weapon, player.isPause ? "yes" : "no");
+		Console.WriteLine("time {0:F2}, health {1} (bar {2}), weapon {3}, paused {4}", Time.time, properties.playerHealth, player.currentHealth, weapon, player.isPause ? "yes" : "no");
 		GameObject[] shown = { player.PauseGO, player.wayPoint, properties.GunMachine, properties.RL, player.rlRocket };
 		Console.WriteLine("active: " + string.Join(", ", shown.Select(g => g.name + (g.activeSelf ? " on" : " off"))));
 		Console.WriteLine("gunheliPower " + string.Join(" ", player.gunheliPower) + ", shoot3 " + HeliInstantiate.shoot3 + ", heliPower " + PlayerRotation.heliPower);

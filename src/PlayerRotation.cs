@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 
 [System.Serializable]
 public class PlayerRotation : MonoBehaviour {
@@ -40,11 +41,13 @@ public class PlayerRotation : MonoBehaviour {
 		public GameObject GunRight;
 		public int[] gunheliPower;
 		/// <summary>
-		/// Shared by every hit handler and by the delayed CommandoDestroy callbacks. Each new
-		/// raycast overwrites it, so code that runs later acts on whatever was hit most recently,
-		/// not on the target of the shot that scheduled it.
+		/// Shared by every hit handler. Each new raycast overwrites it, so code that runs later
+		/// keeps its own target: a rocket in rlHit, a commando shot down in the queue below.
 		/// </summary>
 		public static RaycastHit hit;
+		// Commandos shot down, in the order their CommandoDestroy callbacks fall due.
+		Queue<GameObject> gunCommandos = new Queue<GameObject>();
+		Queue<GameObject> rlCommandos = new Queue<GameObject>();
 		public bool isPause=false;
 		bool isRL=false;
 		public static bool isRocketFire=false;
@@ -292,10 +295,10 @@ public class PlayerRotation : MonoBehaviour {
 			}
 				 
 				float btnHealthWidth2 ;
-				// At full health the stored currentHealth, 100 from Start, is used. Otherwise it
-				// tracks playerHealth. On a 720 pixel tall screen btnHealthWidth is 289, so 50
+				// The stored currentHealth, 100 from Start, is taken again from playerHealth
+				// whenever the two differ. On a 720 pixel tall screen btnHealthWidth is 289, so 50
 				// health gives 289 × 0.5 / 1.23 ≈ 117.5 pixels before the 1.07 scale.
-				if(SPlayerProperties.playerHealth == 100)
+				if(SPlayerProperties.playerHealth == currentHealth)
 					btnHealthWidth2 = (currentHealth/100)*btnHealthWidth/1.23f;
 				else
 				{
@@ -359,6 +362,7 @@ public class PlayerRotation : MonoBehaviour {
 						       var ShellR = (GameObject)Instantiate(Shell, ShellOutPositionR.transform.position, Random.rotation);
 						       ShellR.rigidbody.AddForce(ShellOutPositionR.transform.forward * 100);
 						        Destroy(ShellL, 1);
+						        Destroy(ShellR, 1);
 						       // Re-arms the gun 0.15 seconds later, so holding the button fires
 						       // at most about every 0.15 seconds.
 						       Invoke("FireClicked", 0.15f) ;
@@ -419,6 +423,7 @@ public class PlayerRotation : MonoBehaviour {
 						       var ShellR = (GameObject)Instantiate(Shell, ShellOutPositionR.transform.position, Random.rotation);
 						       ShellR.rigidbody.AddForce(ShellOutPositionR.transform.forward * 100);
 						        Destroy(ShellL, 1);
+						        Destroy(ShellR, 1);
 						       Invoke("FireClicked", 0.15f) ;
 								print("coming here");
 						    }
@@ -767,6 +772,7 @@ public void ReloadWeapon(){
      	
      	if(SelWeapon==WEAPON_RL)
         {
+        	RaycastHit rlHit = hit;
         	print(hit.collider.tag);
         	if(hit.collider.tag=="Heli11" || 
         	hit.collider.tag=="Heli21"||
@@ -780,15 +786,18 @@ public void ReloadWeapon(){
         	hit.collider.tag=="Heli44"||
         	hit.collider.tag=="Heli45")
         	{
-        		// Hit is read again after this wait. A gun or rocket shot in the meantime changes
-        		// the point and object used below.
+        		// RlHit keeps this rocket's hit through the wait. A gun or rocket shot in the
+        		// meantime overwrites hit, not the point and object used below.
         		yield return new WaitForSeconds(0.5f);
-        		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
+        		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 4);
 				Destroy(prefebRL,1);
+				// A Heli31, Heli32 or Heli33 still up counts down shoot3, as under the gun.
+				if(rlHit.collider.gameObject.activeSelf && (rlHit.collider.tag=="Heli31" || rlHit.collider.tag=="Heli32" || rlHit.collider.tag=="Heli33"))
+				HeliInstantiate.shoot3--;
 				// A rocket deactivates any tagged helicopter at once, whatever its remaining
 				// gunheliPower.
-				hit.collider.gameObject.SetActive(false);
+				rlHit.collider.gameObject.SetActive(false);
 				// Every rocket hit on any helicopter sets the shared static heliPower to 10.
 				heliPower = 10;
 				if(PlayerPrefs.GetString("SoundOn").Equals("True"))
@@ -810,16 +819,17 @@ public void ReloadWeapon(){
         		hit.collider.tag=="Commando46")
 			{
 				// The shorter wait than the helicopter branch gets the soldier's death animation
-				// going sooner. Hit is read after the delay, same as above.
+				// going sooner. RlHit is read after the delay, same as above.
 				yield return new WaitForSeconds(0.2f);
-        		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
+        		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 4);
 				Destroy(prefebRL,1);
 			    // Layer 4 lets Die override clips playing on lower animation layers. Speed 0.7
 			    // slows it so it still runs when CommandoDestroy fires 2 seconds later.
-			    hit.collider.gameObject.animation["Die"].speed = 0.7f;
-			    hit.collider.gameObject.animation["Die"].layer = 4;
-			    hit.collider.gameObject.animation.Play("Die");
+			    rlHit.collider.gameObject.animation["Die"].speed = 0.7f;
+			    rlHit.collider.gameObject.animation["Die"].layer = 4;
+			    rlHit.collider.gameObject.animation.Play("Die");
+			    rlCommandos.Enqueue(rlHit.collider.gameObject);
 			    Invoke ("CommandoDestroy", 2);
 			    if(PlayerPrefs.GetString("SoundOn").Equals("True"))
 				AudioSource.PlayClipAtPoint(Bomb,transform.position);
@@ -828,28 +838,28 @@ public void ReloadWeapon(){
      		{
      			print("inside container");
      			yield return new WaitForSeconds(0.5f);
-        		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
+        		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 4);
 				Destroy(prefebRL,1);
 			}
      		else if(hit.collider.tag=="Untagged")
 			{
 				yield return new WaitForSeconds(0.5f);
-        		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
+        		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 4);
 				Destroy(prefebRL,1);
 			}
 			else if(hit.collider.tag=="Terrain")
 			{
 				yield return new WaitForSeconds(0.5f);
-        		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
+        		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 2);
 				Destroy(prefebRL,1);
 			}
 			else if(hit.collider.tag=="Wood")
 			{
 				yield return new WaitForSeconds(0.5f);
-        		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
+        		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 4);
 				Destroy(prefebRL,1);
 			}
@@ -933,8 +943,8 @@ public void heli31Hit()
 	gunheliPower[3] = gunheliPower[3] - 1;
             if(gunheliPower[3]==0)
            	{
-           		// Only the Heli31, Heli32 and Heli33 handlers decrement HeliInstantiate.shoot3,
-           		// once per helicopter destroyed.
+           		// Only Heli31, Heli32 and Heli33 decrement HeliInstantiate.shoot3, here or under a
+           		// rocket, once per helicopter destroyed.
            		HeliInstantiate.shoot3--;
            		explosion = (GameObject) Instantiate(prefabExplosion,hit.point,transform.rotation);
 				Destroy(explosion, 2);
@@ -1036,6 +1046,7 @@ public void HitCommando21()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy21", 1.7f);
 }
 
@@ -1044,6 +1055,7 @@ public void HitCommando22()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy22", 1.7f);
 }
 
@@ -1052,6 +1064,7 @@ public void HitCommando31()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy31", 1.7f);
 }
 
@@ -1060,6 +1073,7 @@ public void HitCommando32()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy32", 1.7f);
 }
 
@@ -1068,6 +1082,7 @@ public void HitCommando33()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy33", 1.7f);
 }
 
@@ -1076,6 +1091,7 @@ public void HitCommando34()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy34", 1.7f);
 }
 
@@ -1084,6 +1100,7 @@ public void HitCommando35()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy35", 1.7f);
 }
 
@@ -1093,6 +1110,7 @@ public void HitCommando41()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy41", 1.7f);
 }
 
@@ -1101,6 +1119,7 @@ public void HitCommando42()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy42", 1.7f);
 }
 
@@ -1109,6 +1128,7 @@ public void HitCommando43()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy43", 1.7f);
 }
 
@@ -1117,6 +1137,7 @@ public void HitCommando44()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy44", 1.7f);
 }
 
@@ -1125,6 +1146,7 @@ public void HitCommando45()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy45", 1.7f);
 }
 
@@ -1133,108 +1155,94 @@ public void HitCommando46()
 			    hit.collider.gameObject.animation["Die"].speed = 0.85f;
 			    hit.collider.gameObject.animation["Die"].layer = 4;
 			    hit.collider.gameObject.animation.Play("Die");
+			    gunCommandos.Enqueue(hit.collider.gameObject);
 			    Invoke ("CommandoDestroy46", 1.7f);
 }
 
 public void CommandoDestroy()
 {
-// This has no tag check. After its 2 second delay it deactivates whatever collider the most recent
-// raycast hit.
-hit.collider.gameObject.SetActive(false);
+// After its 2 second delay it deactivates the commando that the rocket shot down.
+rlCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy21()
 {
-	// The scheduled callback only deactivates the object if the latest hit still carries the
-	// matching tag. If another shot has since landed on a different object, that object is left
-	// alone.
-	if(hit.collider.tag=="Commando21")
-	hit.collider.gameObject.SetActive(false);
+	// The scheduled callback deactivates the commando that the gun shot down, whatever was hit
+	// since.
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy22()
 {
-	if(hit.collider.tag=="Commando22")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy31()
 {
-	if(hit.collider.tag=="Commando31")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy32()
 {
-	if(hit.collider.tag=="Commando32")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy33()
 {
-	if(hit.collider.tag=="Commando33")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy34()
 {
-	if(hit.collider.tag=="Commando34")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy35()
 {
-	if(hit.collider.tag=="Commando35")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy41()
 {
-	if(hit.collider.tag=="Commando41")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy42()
 {
-	if(hit.collider.tag=="Commando42")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy43()
 {
-	if(hit.collider.tag=="Commando43")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy44()
 {
-	if(hit.collider.tag=="Commando44")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy45()
 {
-	if(hit.collider.tag=="Commando45")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 
 public void CommandoDestroy46()
 {
-	if(hit.collider.tag=="Commando46")
-	hit.collider.gameObject.SetActive(false);
+	gunCommandos.Dequeue().SetActive(false);
 	
 }
 }

@@ -61,6 +61,8 @@ public class LevelTests
 		Assert.Equal(1, Count(Run("aim Tower", "click 1150 100", "wait 0.1", "click 1150 100"), "sound: FireSound"));
 		Assert.Equal(1, Count(Run("wait 0.1", "click 1150 100"), "sound: FireSound"));
 		Assert.Equal(1, Count(Run("wait 0.2", "platform android", "touch 1150 100"), "sound: FireSound"));
+		Run("wait 1.1");
+		Assert.DoesNotContain(GameObject.scene, g => g.name == "Shell(Clone)");
 	}
 
 	[Fact]
@@ -82,15 +84,21 @@ public class LevelTests
 		Shoot("Heli32", 3);
 		Assert.Equal(2, HeliInstantiate.shoot3);
 
-		Run("damage 40", "aim Health", "click 1150 100");
+		Run("damage 40", "wait 0.1", "aim Health", "click 1150 100", "wait 0.1");
 		Assert.Equal(100, Program.properties.playerHealth);
+		Assert.Equal(100, player.currentHealth);
 	}
 
 	[Fact]
-	public void CommandoStaysUpWhenALaterShotHitsSomethingElseBeforeHeFalls()
+	public void ShotDownTargetsFallWhenALaterShotHitsSomethingElseBeforeThey()
 	{
 		Run("aim Commando31", "click 1150 100", "wait 0.5", "aim Wood", "click 1150 100", "wait 2");
-		Assert.True(Target("Commando31").activeSelf);
+		Assert.False(Target("Commando31").activeSelf);
+		Run("click 50 200", "aim Commando41", "click 1150 100", "click 50 80", "aim Terrain", "click 1150 100", "wait 2.5");
+		Assert.False(Target("Commando41").activeSelf);
+		Run("click 50 200", "aim Heli42", "click 1150 100", "click 50 80", "aim Tower", "click 1150 100", "wait 0.6");
+		Assert.False(Target("Heli42").activeSelf);
+		Assert.True(Target("Wood").activeSelf && Target("Terrain").activeSelf && Target("Tower").activeSelf);
 	}
 
 	[Fact]
@@ -116,6 +124,8 @@ public class LevelTests
 		Assert.False(player.rlRocket.activeSelf);
 		Run("wait 0.5");
 		Assert.True(player.rlRocket.activeSelf);
+		Run("aim Heli32", "click 1150 100", "wait 0.6");
+		Assert.Equal(2, HeliInstantiate.shoot3);
 	}
 
 	[Fact]
