@@ -90,7 +90,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void ShotDownTargetsFallWhenALaterShotHitsSomethingElseBeforeThey()
+	public void ShotDownTargetsFallEvenWhenALaterShotHitsSomethingElse()
 	{
 		Run("aim Commando31", "click 1150 100", "wait 0.5", "aim Wood", "click 1150 100", "wait 2");
 		Assert.False(Target("Commando31").activeSelf);
