@@ -345,7 +345,7 @@ public class PlayerRotation : MonoBehaviour {
 						{
 							istexFire = false;
 							
-						    // FireClicked is cleared right after a shot and set again by the
+						    // fireClicked is cleared right after a shot and set again by the
 						    // Invoke below. Extra touches and GUI passes within 0.15 seconds fire
 						    // nothing.
 						    if(SelWeapon==WEAPON_GUN && fireClicked && !SPlayerProperties.AKGun.animation.isPlaying )
@@ -594,7 +594,7 @@ public IEnumerator CameraJerk () {
 		prefebRL = (GameObject) Instantiate(rlRocket,rlRocket.transform.position , rlRocket.transform.rotation);
 		prefebRL.rigidbody.AddForce(transform.TransformDirection(new Vector3(0, 0,5000)));
 		Destroy(prefebRL,4);
-		// RlGunBurst is 1 per load. A shot consumes it and the block below reloads at once, with
+		// rlGunBurst is 1 per load. A shot consumes it and the block below reloads at once, with
 		// the rocket model hidden for 1 second.
 		if(rlGunBurst > 0)
 		{
@@ -786,7 +786,7 @@ public void ReloadWeapon(){
         	hit.collider.tag=="Heli44"||
         	hit.collider.tag=="Heli45")
         	{
-        		// RlHit keeps this rocket's hit through the wait. A gun or rocket shot in the
+        		// rlHit keeps this rocket's hit through the wait. A gun or rocket shot in the
         		// meantime overwrites hit, not the point and object used below.
         		yield return new WaitForSeconds(0.5f);
         		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
@@ -819,7 +819,7 @@ public void ReloadWeapon(){
         		hit.collider.tag=="Commando46")
 			{
 				// The shorter wait than the helicopter branch gets the soldier's death animation
-				// going sooner. RlHit is read after the delay, same as above.
+				// going sooner. rlHit is read after the delay, same as above.
 				yield return new WaitForSeconds(0.2f);
         		explosion = (GameObject) Instantiate(prefabExplosion,rlHit.point,transform.rotation);
 				Destroy(explosion, 4);
@@ -913,7 +913,7 @@ public void heli11Hit()
 }
 public void heli21Hit()
 {
-	// GunheliPower must have at least 11 entries. Indices 0 to 10 map in order to tags Heli11,
+	// gunheliPower must have at least 11 entries. Indices 0 to 10 map in order to tags Heli11,
 	// Heli21, Heli22, Heli31 to Heli33 and Heli41 to Heli45.
 	gunheliPower[1] = gunheliPower[1] - 1;
             if(gunheliPower[1]==0)
